@@ -41,11 +41,12 @@ namespace Plugin.Extension.Tests
             logger.Debug("debug {Id}", 5);
             logger.Verbose("verbose {Id}", 6);
             logger.Fatal("fatal {Id}", 7);
+            logger.Fatal(exception, "crashed {Id}", 8);
 
             Assert.Equal(new[]
             {
                 "Info info 1", "Error+ failed 2", "Error error 3", "Warn warning 4",
-                "Warn debug 5", "Warn verbose 6", "Warn fatal 7"
+                "Warn debug 5", "Warn verbose 6", "Error fatal 7", "Error+ crashed 8"
             }, _calls);
             Assert.Same(exception, _exception);
         }

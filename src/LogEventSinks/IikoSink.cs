@@ -18,22 +18,21 @@ namespace Plugin.Extension.LogEventSinks
             // Message is rendered once, before level mapping.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Error with an exception must be checked first so the exception reaches the host log;
+            // Error or Fatal with an exception must be checked first so the exception reaches the host log;
             // the plain Error branch below would drop it.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 Resto.Front.Api.PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 Resto.Front.Api.PluginContext.Log.Error(message);
                 return;
             }
 
-            // Only Information maps to Info. Verbose, Debug, Warning and Fatal all fall through to
-            // Warn.
+            // Only Information maps to Info. Verbose, Debug and Warning all fall through to Warn.
             if (logEvent.Level == LogEventLevel.Information)
             {
                 Resto.Front.Api.PluginContext.Log.Info(message);
