@@ -39,7 +39,8 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            Resto.Front.Api.PluginContext.Log.Warn(message);
+            // Warn takes only a string, so a warning's exception, if any, is appended to the message.
+            Resto.Front.Api.PluginContext.Log.Warn(logEvent.Exception == null ? message : message + Environment.NewLine + logEvent.Exception);
         }
     }
 }
